@@ -1,6 +1,6 @@
 /*
- * Sets process-wide visual styles, the GDI+ text rendering default and system-aware DPI mode,
- * which must run before any form exists.
+ * Sets process-wide visual styles and the GDI+ text rendering default, which must run before any
+ * form exists. System-aware DPI comes from app.manifest, since net48 has no SetHighDpiMode.
  */
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
@@ -13,6 +13,5 @@ internal static class ApplicationConfiguration
     {
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
-        Application.SetHighDpiMode(HighDpiMode.SystemAware);
     }
 }

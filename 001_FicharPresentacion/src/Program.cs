@@ -1,5 +1,6 @@
 /*
- * Builds a generic host whose container registers the EF Core context on SQL Server, the
+ * Builds a generic host whose container registers the EF Core context on SQL Server (or on
+ * PostgreSQL where the ProveedorBaseDatos setting says so), the
  * repositories, services, user controls and forms. It then initializes the database and starts the
  * message loop on the sign-in form. Initialization finishes in its own scope before any form is
  * created, so the sign-in screen opens against a prepared database.
@@ -32,6 +33,26 @@ namespace Fichar.Presentacion
             // created.
             ApplicationConfiguration.Initialize();
 
+            IHost host = CrearHost();
+
+            // The scope is disposed once Inicializar returns, releasing the context it used.
+            using (var scope = host.Services.CreateScope())
+            {
+                var inicializador = scope.ServiceProvider.GetRequiredService<InicializadorBaseDatos>();
+                inicializador.Inicializar();
+            }
+
+            // Application.Run blocks until this form closes, after which Main returns and the
+            // program ends.
+            var form = host.Services.GetRequiredService<FrmLogin>();
+            Application.Run(form);
+        }
+
+        /// <summary>
+        /// Builds the host and its container; Main and the tests use the same registrations.
+        /// </summary>
+        internal static IHost CrearHost()
+        {
             IHost host = Host.CreateDefaultBuilder()
                 .ConfigureServices((context, services) =>
                 {
@@ -41,8 +62,13 @@ namespace Fichar.Presentacion
                     var cadenaConexion =
                         context.Configuration.GetConnectionString("Fichar");
 
-                    services.AddDbContext<ContextoAplicacion>(options =>
-                        options.UseSqlServer(cadenaConexion));
+                    // SQL Server by default; ProveedorBaseDatos=PostgreSQL switches to Npgsql.
+                    if (context.Configuration["ProveedorBaseDatos"] == "PostgreSQL")
+                        services.AddDbContext<ContextoAplicacion>(options =>
+                            options.UseNpgsql(cadenaConexion));
+                    else
+                        services.AddDbContext<ContextoAplicacion>(options =>
+                            options.UseSqlServer(cadenaConexion));
 
                     services.AddScoped<IRepositorioUsuario, RepositorioUsuario>();
                     services.AddScoped<IRepositorioRegistroJornada, RepositorioRegistroJornada>();
@@ -82,17 +108,7 @@ namespace Fichar.Presentacion
                 })
                 .Build();
 
-            // The scope is disposed once Inicializar returns, releasing the context it used.
-            using (var scope = host.Services.CreateScope())
-            {
-                var inicializador = scope.ServiceProvider.GetRequiredService<InicializadorBaseDatos>();
-                inicializador.Inicializar();
-            }
-
-            // Application.Run blocks until this form closes, after which Main returns and the
-            // program ends.
-            var form = host.Services.GetRequiredService<FrmLogin>();
-            Application.Run(form);
+            return host;
         }
     }
 }

@@ -597,8 +597,8 @@ public class UcInformes : UserControl
                 // second are dropped.
                 var partes =
                     movimiento.Split(
-                        " - ",
-                        StringSplitOptions.TrimEntries);
+                        new[] { " - " },
+                        StringSplitOptions.None).Select(x => x.Trim()).ToArray();
 
                 worksheetMovimientos.Cell(
                     filaMovimientos,
