@@ -125,6 +125,7 @@ namespace Fichar.Presentacion
             btnConfiguracion.TabIndex = 4;
             btnConfiguracion.Text = "⚙ CONFIGURACIÓN";
             btnConfiguracion.UseVisualStyleBackColor = true;
+            btnConfiguracion.Click += btnConfiguracion_Click;
             // 
             // btnInformes
             // 

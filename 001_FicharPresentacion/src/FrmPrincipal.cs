@@ -138,6 +138,11 @@ namespace Fichar.Presentacion
             MostrarControl<UcInformes>();
         }
 
+        private void btnConfiguracion_Click(object sender, EventArgs e)
+        {
+            MostrarControl<UcConfiguracion>();
+        }
+
         /// <summary>
         /// Whatever the panel held before is removed, including the designer's welcome labels on
         /// the first call. Clear does not dispose the removed controls.
