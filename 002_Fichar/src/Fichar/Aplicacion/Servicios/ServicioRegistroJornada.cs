@@ -33,7 +33,7 @@ public class ServicioRegistroJornada : IServicioRegistroJornada
 
     public void Fichar(int usuarioId)
     {
-        string? ipPublica = null;
+        string? ipPublica = _proveedorIpPublica.ObtenerAsync().GetAwaiter().GetResult();
         var estadoActual = ObtenerEstadoActual(usuarioId);
         var usuarioWindows = $"{Environment.UserDomainName}\\{Environment.UserName}";
 
