@@ -67,6 +67,16 @@ public sealed class Entorno : IDisposable
         return servicio.ObtenerPorId(id)!;
     }
 
+    public void Registrar(Usuario usuario, DateTime fechaHora, Dominio.Enumerados.TipoMovimiento tipo)
+    {
+        Obtener<IRepositorioRegistroJornada>().Crear(new RegistroJornada
+        {
+            UsuarioId = usuario.Id,
+            FechaHora = fechaHora,
+            TipoMovimiento = tipo
+        });
+    }
+
     public Usuario IniciarSesion(Usuario usuario)
     {
         Obtener<SesionActual>().Iniciar(usuario);

@@ -81,8 +81,8 @@ namespace Fichar.Presentacion.UserControls
             // Starts the closing slide. The editor is already hidden by the designer, but this
             // drives its width from 270 down to 0, the width MostrarEditor grows from.
             OcultarEditor();
-            CargarUsuarios();
             ConfigurarGrid();
+            CargarUsuarios();
         }
 
         private readonly System.Windows.Forms.Timer _timerAnimacion = new();
