@@ -95,12 +95,12 @@ public class FichajeTests
         using var entorno = new Entorno();
         var usuario = entorno.CrearUsuario("ana", "Ana");
         var hoy = DateTime.Today;
-        entorno.Registrar(usuario, hoy.AddDays(-1).AddHours(9), TipoMovimiento.Entrada);
         entorno.Registrar(usuario, hoy.AddSeconds(1), TipoMovimiento.Entrada);
         entorno.Registrar(usuario, hoy.AddSeconds(2), TipoMovimiento.Entrada);
         entorno.Registrar(usuario, hoy.AddSeconds(32), TipoMovimiento.Salida);
         entorno.Registrar(usuario, hoy.AddSeconds(40), TipoMovimiento.Salida);
         entorno.Registrar(usuario, hoy.AddSeconds(50), TipoMovimiento.Entrada);
+        entorno.Registrar(usuario, hoy.AddDays(-1).AddHours(9), TipoMovimiento.Entrada);
 
         var antes = DateTime.Now;
         var estado = entorno.Obtener<IServicioRegistroJornada>().ObtenerEstadoActual(usuario.Id);
