@@ -115,7 +115,7 @@ namespace Fichar.Infraestructura.Servicios
                     $"\"{carpetas}\"";
 
                 // This returns once the process is launched, without waiting for the updater to
-                // finish.
+                // finish; the process handle is released at once.
                 Process.Start(
                     new ProcessStartInfo
                     {
@@ -123,7 +123,7 @@ namespace Fichar.Infraestructura.Servicios
                         Arguments = argumentos,
                         UseShellExecute = true
                     }
-                );
+                )?.Dispose();
 
                 return true;
             }
