@@ -77,4 +77,16 @@ public class LoginTests
         Assert.Equal("    Por favor, introduce la contraseña.", error.Text);
         Assert.False(entorno.Obtener<SesionActual>().HaySesion);
     }
+
+    [Fact]
+    public void FrmLogin_ConElUltimoUsuarioGuardado_DejaLaContrasenaVacia()
+    {
+        using var entorno = new Entorno();
+        Presentacion.Properties.Settings.Default.UltimoUsuario = "ana";
+
+        using var form = Formularios.Mostrar(entorno.Obtener<FrmLogin>());
+
+        Assert.Equal("ana", Formularios.Campo<TextBox>(form, "txtUsuario").Text);
+        Assert.Equal("", Formularios.Campo<TextBox>(form, "txtPassword").Text);
+    }
 }

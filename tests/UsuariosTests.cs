@@ -5,6 +5,7 @@ using Fichar.Aplicacion.DTOs;
 using Fichar.Aplicacion.Interfaces;
 using Fichar.Dominio.Entidades;
 using Fichar.Dominio.Excepciones;
+using Fichar.Presentacion;
 using Fichar.Presentacion.UserControls;
 using Xunit;
 
@@ -112,5 +113,68 @@ public class UsuariosTests
             grid.Rows.Cast<DataGridViewRow>().Select(x => ((UsuarioListadoDto)x.DataBoundItem).Login).ToArray());
         Assert.Equal(new[] { "Id", "Login", "NombreCompleto", "colActivo", "colAdministrador" },
             grid.Columns.Cast<DataGridViewColumn>().Select(x => x.Name).ToArray());
+    }
+
+    [Fact]
+    public void FrmUsuario_ConLoginRepetido_AvisaYSigueAbiertoConLosDatos()
+    {
+        using var entorno = new Entorno();
+        entorno.CrearUsuario("ana", "Ana");
+        using var form = Formularios.Mostrar(entorno.Obtener<FrmUsuario>());
+        Formularios.Campo<TextBox>(form, "txtLogin").Text = "ana";
+        Formularios.Campo<TextBox>(form, "txtNombre").Text = "Otra";
+        Formularios.Campo<TextBox>(form, "txtPassword").Text = "x";
+        Formularios.Campo<TextBox>(form, "txtConfirmarPassword").Text = "x";
+
+        var dialogos = Formularios.CerrandoDialogos(() => Formularios.Campo<Button>(form, "btnGuardar").PerformClick());
+
+        Assert.Equal(new[] { "Validación" }, dialogos);
+        Assert.True(form.Visible);
+        Assert.Equal("Otra", Formularios.Campo<TextBox>(form, "txtNombre").Text);
+    }
+
+    [Fact]
+    public void UcUsuarios_Editor_SigueAbiertoTrasUnRechazoYNoCambiaDeUsuarioAlPulsarElSistema()
+    {
+        using var entorno = new Entorno();
+        var ana = entorno.CrearUsuario("ana", "Ana", "Ruiz");
+        using var form = Formularios.Mostrar(entorno.Obtener<UcUsuarios>());
+        var uc = form.Controls[0];
+        var grid = Formularios.Campo<DataGridView>(uc, "dgvUsuarios");
+        var editor = Formularios.Campo<Panel>(uc, "pnlEditor");
+        var guardar = Formularios.Campo<Button>(uc, "btnGuardar");
+        Animar();
+        grid.CurrentCell = grid.Rows[1].Cells[1];
+        Formularios.Campo<Button>(uc, "btnEditar").PerformClick();
+        Animar();
+        Formularios.Campo<TextBox>(uc, "txtLogin").Text = "admin";
+
+        Assert.Equal(new[] { "Validación" }, Formularios.CerrandoDialogos(guardar.PerformClick));
+        Animar();
+        Assert.True(editor.Visible);
+
+        Formularios.Campo<TextBox>(uc, "txtLogin").Text = "ana";
+        Formularios.Campo<TextBox>(uc, "txtNombre").Text = "Ana María";
+        grid.CurrentCell = grid.Rows[0].Cells[1];
+        Assert.Equal(new[] { "Usuarios" }, Formularios.CerrandoDialogos(() =>
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, 0) })));
+        Assert.Empty(Formularios.CerrandoDialogos(guardar.PerformClick));
+
+        Assert.Equal("Ana María", entorno.Obtener<IServicioUsuario>().ObtenerPorId(ana.Id)!.Nombre);
+        Animar();
+        Assert.False(editor.Visible);
+    }
+
+    /// <summary>
+    /// Lets the editor's slide timer run to its end.
+    /// </summary>
+    private static void Animar()
+    {
+        for (var i = 0; i < 40; i++)
+        {
+            Application.DoEvents();
+            Thread.Sleep(15);
+        }
     }
 }

@@ -84,7 +84,7 @@ namespace Fichar.Presentacion
             if (!string.IsNullOrWhiteSpace(txtUsuario.Text))
             {
                 txtPassword.Focus();
-                txtPassword.Text = "<password>";
+                txtPassword.Text = string.Empty;
             }
         }
 

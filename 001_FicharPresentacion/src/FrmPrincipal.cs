@@ -51,8 +51,8 @@ namespace Fichar.Presentacion
             if (esAdministrador)
             {
                 StartPosition = FormStartPosition.Manual;
-                Left = 0;
-                Top = 0;
+                Left = Screen.PrimaryScreen.WorkingArea.Left;
+                Top = Screen.PrimaryScreen.WorkingArea.Top;
                 Width = Screen.PrimaryScreen.WorkingArea.Width;
                 Height = Screen.PrimaryScreen.WorkingArea.Height;
             }

@@ -51,8 +51,9 @@ namespace Fichar.Presentacion
                     ActualizarUsuario();
                 }
                 // Reached only when the service call returned without throwing, so OK marks a
-                // completed save.
+                // completed save and only then does the dialog close.
                 DialogResult = DialogResult.OK;
+                this.Close();
             }
             catch (DominioException ex)
             {
@@ -62,7 +63,6 @@ namespace Fichar.Presentacion
             {
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            this.Close();
         }
 
         /// <summary>

@@ -985,7 +985,7 @@ public class UcInformes : UserControl
         // 
         // btnExcel
         // 
-        btnExcel.IconChar = FontAwesome.Sharp.IconChar.Microscope;
+        btnExcel.IconChar = FontAwesome.Sharp.IconChar.FileExcel;
         btnExcel.IconColor = Color.Black;
         btnExcel.IconFont = FontAwesome.Sharp.IconFont.Auto;
         btnExcel.IconSize = 24;

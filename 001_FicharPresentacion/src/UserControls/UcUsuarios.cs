@@ -191,14 +191,14 @@ namespace Fichar.Presentacion.UserControls
 
         private void EditarUsuario()
         {
-            // Fetches a fresh copy of the selected user. It stays in _usuario so btnGuardar_Click
-            // updates this user.
-            _usuario = ObtenerUsuarioSeleccionado();
+            // Fetches a fresh copy of the selected user. Only an editable one goes into _usuario,
+            // so btnGuardar_Click updates this user and an open editor keeps its target otherwise.
+            var usuario = ObtenerUsuarioSeleccionado();
 
-            if (_usuario is null)
+            if (usuario is null)
                 return;
 
-            if (_usuario.EsSistema)
+            if (usuario.EsSistema)
             {
                 MessageBox.Show(
                     "El usuario del sistema no puede modificarse.",
@@ -208,6 +208,7 @@ namespace Fichar.Presentacion.UserControls
                 return;
             }
 
+            _usuario = usuario;
             CargarUsuario(_usuario);
             MostrarEditor();
         }
@@ -294,8 +295,8 @@ namespace Fichar.Presentacion.UserControls
         // ─── Métodos de botones del formulario ────────────────────────────────────
         private void btnGuardar_Click(object? sender, EventArgs e)
         {
-            // A failed check leaves the editor open with its input kept. Once past it, the panel
-            // closes whatever the outcome.
+            // A failed check or a rejected save leaves the editor open with its input kept. Only a
+            // completed save closes the panel.
             if (!Validar())
                 return;
 
@@ -311,8 +312,9 @@ namespace Fichar.Presentacion.UserControls
                 }
 
                 // Reached only when create or update did not throw, so the grid is not reloaded
-                // after a failure.
+                // and the editor stays open after a failure.
                 CargarUsuarios();
+                OcultarEditor();
             }
             catch (DominioException ex)
             {
@@ -329,12 +331,6 @@ namespace Fichar.Presentacion.UserControls
                     "Error",
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error);
-            }
-            finally
-            {
-                // Runs on success and on failure, so the editor slides shut and a rejected entry
-                // must be typed again.
-                OcultarEditor();
             }
         }
 
