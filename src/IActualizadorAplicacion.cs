@@ -7,6 +7,6 @@ using System;
 
 public interface IActualizadorAplicacion
 {
-    bool HayActualizacion(out System.Version versionActual, out DatosActualizacionDto versionDisponible);
-    bool Actualizar(DatosActualizacionDto versionDisponible);
+    bool HayActualizacion(out System.Version versionActual, out DatosActualizacionDto datos);
+    bool Actualizar(DatosActualizacionDto datos);
 }

@@ -64,10 +64,10 @@ namespace Fichar.Presentacion
                     Properties.Settings.Default.Save();
 
                     Hide();
-                    var fichar = _serviceProvider.GetRequiredService<FrmPrincipal>();
+                    var principal = _serviceProvider.GetRequiredService<FrmPrincipal>();
                     // ShowDialog blocks until the main window closes, and Close then ends this
                     // hidden login form.
-                    fichar.ShowDialog();
+                    principal.ShowDialog();
                     Close();
                 }
             }

@@ -80,7 +80,7 @@ namespace Fichar.Presentacion
                     services.AddScoped<IServicioUsuario, ServicioUsuario>();
                     services.AddScoped<IServicioRegistroJornada, ServicioRegistroJornada>();
                     services.AddScoped<IServicioAusencia, ServicioAusencia>();
-                    //Servico obtener la ip
+                    //Servicio obtener la ip
                     services.AddScoped<IProveedorIpPublica, ProveedorIpPublica>();
                     //Servicio para actualizar la versión
                     services.AddScoped<IProveedorVersionRemota, ProveedorVersionRemota>();

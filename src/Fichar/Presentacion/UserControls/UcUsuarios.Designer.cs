@@ -51,7 +51,7 @@ namespace Fichar.Presentacion.UserControls
             lblUsuarioPassword = new System.Windows.Forms.Label();
             label2 = new System.Windows.Forms.Label();
             panel2 = new System.Windows.Forms.Panel();
-            bntCancelarPassword = new FontAwesome.Sharp.IconButton();
+            btnCancelarPassword = new FontAwesome.Sharp.IconButton();
             btnActualizarPassword = new FontAwesome.Sharp.IconButton();
             txtConfirmaNuevaPassword = new System.Windows.Forms.TextBox();
             label7 = new System.Windows.Forms.Label();
@@ -528,27 +528,27 @@ namespace Fichar.Presentacion.UserControls
             // 
             // panel2
             // 
-            panel2.Controls.Add(bntCancelarPassword);
+            panel2.Controls.Add(btnCancelarPassword);
             panel2.Controls.Add(btnActualizarPassword);
             panel2.Location = new System.Drawing.Point(28, 949);
             panel2.Name = "panel2";
             panel2.Size = new System.Drawing.Size(217, 51);
             panel2.TabIndex = 14;
             // 
-            // bntCancelarPassword
+            // btnCancelarPassword
             // 
-            bntCancelarPassword.IconChar = FontAwesome.Sharp.IconChar.Ban;
-            bntCancelarPassword.IconColor = System.Drawing.Color.Black;
-            bntCancelarPassword.IconFont = FontAwesome.Sharp.IconFont.Auto;
-            bntCancelarPassword.IconSize = 28;
-            bntCancelarPassword.Location = new System.Drawing.Point(109, 9);
-            bntCancelarPassword.Name = "bntCancelarPassword";
-            bntCancelarPassword.Size = new System.Drawing.Size(98, 31);
-            bntCancelarPassword.TabIndex = 1;
-            bntCancelarPassword.Text = "Cancelar";
-            bntCancelarPassword.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            bntCancelarPassword.UseVisualStyleBackColor = true;
-            bntCancelarPassword.Click += bntCancelarPassword_Click;
+            btnCancelarPassword.IconChar = FontAwesome.Sharp.IconChar.Ban;
+            btnCancelarPassword.IconColor = System.Drawing.Color.Black;
+            btnCancelarPassword.IconFont = FontAwesome.Sharp.IconFont.Auto;
+            btnCancelarPassword.IconSize = 28;
+            btnCancelarPassword.Location = new System.Drawing.Point(109, 9);
+            btnCancelarPassword.Name = "btnCancelarPassword";
+            btnCancelarPassword.Size = new System.Drawing.Size(98, 31);
+            btnCancelarPassword.TabIndex = 1;
+            btnCancelarPassword.Text = "Cancelar";
+            btnCancelarPassword.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            btnCancelarPassword.UseVisualStyleBackColor = true;
+            btnCancelarPassword.Click += btnCancelarPassword_Click;
             // 
             // btnActualizarPassword
             // 
@@ -668,7 +668,7 @@ namespace Fichar.Presentacion.UserControls
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.TextBox txtConfirmaNuevaPassword;
         private System.Windows.Forms.Panel panel2;
-        private FontAwesome.Sharp.IconButton bntCancelarPassword;
+        private FontAwesome.Sharp.IconButton btnCancelarPassword;
         private FontAwesome.Sharp.IconButton btnActualizarPassword;
         private System.Windows.Forms.Label lblUsuarioPassword;
     }

@@ -417,7 +417,7 @@ namespace Fichar.Presentacion.UserControls
         }
 
         // ─── Métodos panel para cambiar contraseña ────────────────────────────────
-        private void bntCancelarPassword_Click(object? sender, EventArgs e)
+        private void btnCancelarPassword_Click(object? sender, EventArgs e)
         {
             OcultarPassword();
             LimpiarPanelPassword();
@@ -532,7 +532,7 @@ namespace Fichar.Presentacion.UserControls
             }
         }
 
-        // ─── Métodos para cambiar boalena de usuario  ─────────────────────────────
+        // ─── Métodos para cambiar botonera de usuario ─────────────────────────────
 
         private Usuario? ObtenerUsuarioSeleccionado()
         {
