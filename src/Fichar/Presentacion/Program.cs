@@ -53,7 +53,7 @@ namespace Fichar.Presentacion
         /// </summary>
         internal static IHost CrearHost()
         {
-            IHost host = Host.CreateDefaultBuilder()
+            return Host.CreateDefaultBuilder()
                 .ConfigureServices((context, services) =>
                 {
                     // CreateDefaultBuilder reads configuration from appsettings.json, environment
@@ -107,8 +107,6 @@ namespace Fichar.Presentacion
                     services.AddTransient<FrmUsuario>();
                 })
                 .Build();
-
-            return host;
         }
     }
 }

@@ -29,7 +29,7 @@ namespace Fichar.Aplicacion.DTOs
         /// Shows a warning sign with the incident count, for example "⚠ 2", and is empty when the
         /// list is empty, which is what TieneIncidencia tests.
         /// </summary>
-        public string Incidencia => Incidencias.Count == 0 ? string.Empty : Incidencias.Count == 1 ? "⚠ 1" : $"⚠ {Incidencias.Count}";
+        public string Incidencia => Incidencias.Count == 0 ? string.Empty : $"⚠ {Incidencias.Count}";
 
         public bool TieneIncidencia => !string.IsNullOrWhiteSpace(Incidencia);
 

@@ -11,11 +11,11 @@ namespace Fichar.Aplicacion.Servicios
 {
     public class ServicioLogin : IServicioLogin
     {
-        private readonly IRepositorioUsuario ?_repositorioUsuario;
-        private readonly IEncriptadorPassword ?_encriptadorPassword;
+        private readonly IRepositorioUsuario _repositorioUsuario;
+        private readonly IEncriptadorPassword _encriptadorPassword;
 
-        public ServicioLogin(IRepositorioUsuario ?repositorioUsuario,
-                             IEncriptadorPassword ?encriptadorPassword)
+        public ServicioLogin(IRepositorioUsuario repositorioUsuario,
+                             IEncriptadorPassword encriptadorPassword)
         {
             _repositorioUsuario = repositorioUsuario;
             _encriptadorPassword = encriptadorPassword;
@@ -50,7 +50,7 @@ namespace Fichar.Aplicacion.Servicios
 
             var usuarioEncontrado =
                 _repositorioUsuario.ObtenerPorLogin(
-                    usuario.Trim());
+                    usuario);
 
             if (usuarioEncontrado == null)
             {

@@ -325,11 +325,9 @@ public class ServicioRegistroJornada : IServicioRegistroJornada
     /// </summary>
     private List<string> ObtenerMovimientos(List<RegistroJornada> movimientos)
     {
-        var lista = movimientos
+        return movimientos
             .Select(x => $"{x.FechaHora:HH:mm} - {x.TipoMovimiento}")
             .ToList();
-
-        return lista;
     }
 
     private string ObtenerAviso(List<RegistroJornada> movimientos)
@@ -357,7 +355,7 @@ public class ServicioRegistroJornada : IServicioRegistroJornada
             horas += r.HorasTrabajadas;
         }
 
-        var resumen = new ResumenInformeDto
+        return new ResumenInformeDto
         {
             DiasTrabajados = registros
                 .Select(x => x.Fecha)
@@ -366,7 +364,5 @@ public class ServicioRegistroJornada : IServicioRegistroJornada
             HorasTrabajadas = horas,
             Incidencias = incidencias
         };
-
-        return resumen;
     }
 }

@@ -7,7 +7,6 @@
 using Aplicacion.DTOs;
 using Fichar.Aplicacion.Configuracion;
 using Fichar.Aplicacion.Utilidades;
-using Fichar.Infraestructura.Servicios;
 using Microsoft.Extensions.Options;
 using System;
 using System.Diagnostics;
